@@ -121,7 +121,7 @@ namespace UnityEngine
 			if (!obj.activeSelf)
 				Disable(obj);
 			else
-				foreach (MonoBehaviour behaviour in obj.components.OfType<MonoBehaviour>().ToArray())
+				foreach (MonoBehaviour behaviour in obj.GetComponents<MonoBehaviour>())
 					Enable(behaviour);
 		}
 
@@ -159,14 +159,17 @@ namespace UnityEngine
 		static void Disable(GameObject obj)
 		{
 			routines.RemoveAll(routine => routine.owner.gameObject == obj);
-			foreach (MonoBehaviour behaviour in obj.components.OfType<MonoBehaviour>().ToArray())
+			foreach (MonoBehaviour behaviour in obj.GetComponents<MonoBehaviour>())
 				if (behaviour.awake)
 					Send(behaviour, "OnDisable");
 		}
 
 		static bool Live(MonoBehaviour behaviour) => !behaviour.destroyed && behaviour.gameObject.activeSelf;
 
-		static List<MonoBehaviour> Behaviours() =>
-			objects.SelectMany(obj => obj.components.OfType<MonoBehaviour>()).ToList();
+		/// <summary>
+		/// The behaviours of the loaded scene, in the order their objects were made.
+		/// </summary>
+		public static List<MonoBehaviour> Behaviours() =>
+			objects.SelectMany(obj => obj.GetComponents<MonoBehaviour>()).ToList();
 	}
 }

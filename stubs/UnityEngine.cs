@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -45,6 +46,8 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
 
 		public Component GetComponent(Type type) => components.Find(type.IsInstanceOfType);
+
+		public T[] GetComponents<T>() where T : Component => components.OfType<T>().ToArray();
 
 		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using LaarafAmine;
 using UnityEngine;
@@ -6,13 +5,8 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class SaveFileTests
+public class SaveFileTests : GameTest
 {
-	public SaveFileTests()
-	{
-		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString());
-	}
-
 	static void Save(config game, params int[] values)
 	{
 		for (int i = 0; i < values.Length; i++)
