@@ -24,6 +24,14 @@ public class Asave : MonoBehaviour {
     public scTekSnake                       _scTekSnake;
     private config Game = new config();
 
+    /// <summary>
+    /// Restores the saved game when the scene starts; with no save the game starts fresh.
+    /// </summary>
+    void Start()
+    {
+        if (Game.load())
+            load_data();
+    }
 
     void Update()
     {

@@ -31,6 +31,18 @@ public class Pay : MonoBehaviour
         LoadBuying();
     }
 
+    private void OnEnable()
+    {
+        MyketPlugin.MyketIAB.purchaseSucceededEvent += SuccessPayment;
+        MyketPlugin.MyketIAB.purchaseFailedEvent += FiledPayment;
+    }
+
+    private void OnDisable()
+    {
+        MyketPlugin.MyketIAB.purchaseSucceededEvent -= SuccessPayment;
+        MyketPlugin.MyketIAB.purchaseFailedEvent -= FiledPayment;
+    }
+
     private void Update()
     {
     }
@@ -65,10 +77,12 @@ public class Pay : MonoBehaviour
                 _scMainMenu.CheckStoreBTNsForRefesh();
                 break;
         }
+        _scMainMenu.BuySuccesMenu.SetActive(true);
     }
 
     public void FiledPayment(string error)
     {
+        _scMainMenu.txtByFiled.SetActive(true);
         StartCoroutine(_scMainMenu.txtbyfiledTimer());
     }
 

@@ -180,6 +180,7 @@ public class scMainMenu : MonoBehaviour {
 	/// </summary>
 	public void btnSave(){
 		
+		_Asave.Save_data();
 		txtSaved.SetActive(true);
 		
 		StartCoroutine (Timer ());
