@@ -173,10 +173,11 @@ public static class Host
 		{
 			GameObject obj = Make(Names.GetValueOrDefault(script.GetType().Name + "." + field.Name)
 				?? Names.GetValueOrDefault(field.Name, field.Name));
-			field.SetValue(script, type == typeof(GameObject) ? obj : obj.GetComponent(type) ?? obj.AddComponent(type));
-			if (obj.GetComponent(type) is AudioSource source && source.clip == null)
+			object value = type == typeof(GameObject) ? obj : obj.GetComponent(type) ?? obj.AddComponent(type);
+			if (value is AudioSource source)
 				// The sound assets are missing: a silent clip of 2 s.
 				source.clip = new AudioClip { name = "silence", length = 2 };
+			field.SetValue(script, value);
 		}
 	}
 

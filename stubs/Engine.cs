@@ -12,7 +12,7 @@ namespace UnityEngine
 	public static class Engine
 	{
 		public const double FrameTime = 0.1;
-		public const double Tolerance = 1e-6;
+		internal const double Tolerance = 1e-6;
 
 		public static readonly List<GameObject> objects = new List<GameObject>();
 		public static readonly List<string> log = new List<string>();
@@ -23,10 +23,10 @@ namespace UnityEngine
 		/// </summary>
 		public static Action<int> sceneBuilder;
 		public static bool quit;
-		public static int frame;
 		internal static int? nextScene;
 
 		static readonly List<Routine> routines = new List<Routine>();
+		static int frame;
 
 		class Routine
 		{

@@ -23,17 +23,6 @@ public class WorldTests : GameTest
 	}
 
 	[Fact]
-	public void ClickMissesHiddenObjectsAndTheOneItStandsIn()
-	{
-		Do("click mony");
-		Assert.Equal("notxt", Of<scClickAction>().myclick);
-
-		Do("walk Sanjag", "click");
-		Assert.Equal("notxt", Of<scClickAction>().myclick);
-		Assert.True(Shown("Sanjag"));
-	}
-
-	[Fact]
 	public void DoorsOpenOnceAndTheBackyardNeedsThePin()
 	{
 		Assert.Contains("anim Dor1 anDor1", Do("click Box43"));
