@@ -23,7 +23,7 @@ public static class Host
 		"placeGear=PTUGear placeCageMpty=PTUCageMpty placeSnake=PTUSnake anbeOnRoof=AnbeUsing " +
 		"CageMptyOnRoof=cageBody2 cageOnRoof=cageBody2 Cage2=cageBody2 objparotmiss=parotInCageOnRoof " +
 		"parotMissFree=parotInCageOnRoof objSnakeIntrap=snakeIsTrap scCage.Cage=cageBody missCat=Cat " +
-		"oil=HidrolicOil Gear=StarOnTable").Split(' ').Select(pair => pair.Split('='))
+		"oil=HidrolicOil Gear=StarOnTable objPin=Sanjag").Split(' ').Select(pair => pair.Split('='))
 		.ToDictionary(pair => pair[0], pair => pair[1], StringComparer.OrdinalIgnoreCase);
 
 	/// <summary>
@@ -71,6 +71,12 @@ public static class Host
 			case null:
 				return;
 			case "press":
+				string notNumber = words.Skip(2).FirstOrDefault(word => !int.TryParse(word, out _));
+				if (notNumber != null)
+				{
+					Engine.Say("no number " + notNumber);
+					return;
+				}
 				Press(name, words.Skip(2).Select(word => (object)int.Parse(word)).ToArray());
 				break;
 			case "click":
@@ -88,7 +94,12 @@ public static class Host
 					Engine.Say("no key " + name);
 				break;
 			case "wait":
-				for (int i = (int)Math.Round(double.Parse(name, CultureInfo.InvariantCulture) / Engine.FrameTime); i > 0; i--)
+				if (!double.TryParse(name, NumberStyles.Float, CultureInfo.InvariantCulture, out double seconds))
+				{
+					Engine.Say(("no number " + name).Trim());
+					return;
+				}
+				for (int i = (int)Math.Round(seconds / Engine.FrameTime); i > 0; i--)
 					Engine.Frame();
 				return;
 			case "get":

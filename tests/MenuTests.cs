@@ -117,5 +117,7 @@ public class MenuTests : GameTest
 		Assert.Equal(new[] { "no button scMainMenu.btnFly" }, Do("press scMainMenu.btnFly"));
 		Assert.Equal(new[] { "no object Nowhere", "no field test.count" }, Do("get Nowhere test.count"));
 		Assert.Equal(new[] { "no key Q" }, Do("key Q"));
+		Assert.Equal(new[] { "no number", "no number soon", "no number first" },
+			Do("wait", "wait soon", "press Pay.payment first"));
 	}
 }

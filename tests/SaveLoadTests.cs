@@ -63,7 +63,7 @@ public class SaveLoadTests : GameTest
 		Assert.False(Shown("icoCat"));
 		Do("wait 0.1");
 		Assert.True(Shown("icoCat"));
-		Assert.False(Shown("icoPin"));
+		Assert.False(Shown("icoPin") || Shown("Sanjag"));
 	}
 
 	[Fact]
