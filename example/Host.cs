@@ -233,8 +233,7 @@ public static class Host
 		}
 		Transform player = Find("camPlayer").transform;
 		Vector3 way = target.transform.position - player.position;
-		if (way.magnitude > 0)
-			player.forward = way * (1 / way.magnitude);
+		player.LookAt(target.transform.position);
 		if (Physics.Raycast(player.position, player.forward, out RaycastHit wall, way.magnitude - stop, true))
 		{
 			player.position = player.position + player.forward * (wall.distance - 0.5f);
