@@ -28,6 +28,7 @@ public class scCamManager : MonoBehaviour {
 				camWater.SetActive(false);
 				camParot.SetActive(false);
 				camVendor.SetActive(false);
+				camVendor2.SetActive(false);
 	}
 
     public void SetCamLuti()

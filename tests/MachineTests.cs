@@ -45,6 +45,10 @@ public class MachineTests : GameTest
 		Do("press scEndCamParpt.endCamParotAnim");
 		Assert.True(Shown("camPlayer") && Shown("cure"));
 		Assert.False(Shown("camParot") || Shown("SubPanelAuto"));
+
+		Do("click vendorBody", "press scEndCamParpt.endCamParotAnim");
+		Assert.True(Shown("camPlayer"));
+		Assert.False(Shown("camVendor2"));
 	}
 
 	[Fact]
