@@ -31,8 +31,7 @@ public class scTekAnbe : MonoBehaviour
 
 			// Only the mesh is hidden; the object stays active, so the once flag is what blocks a
 			// second pickup.
-			MeshRenderer rend = GetComponent<MeshRenderer>();
-			rend.enabled = false;
+			GetComponent<MeshRenderer>().enabled = false;
 
 		}
 	}
