@@ -21,14 +21,14 @@ public class scSnakeMan : MonoBehaviour
 	public AudioSource sm2;
 	public AudioSource sm3;
 
-	int sm1isPlaying;
-	int sm2isPlaying;
-	int sm3isPlaying;
+	int sm1playStart;
+	int sm2playStart;
+	int sm3playStart;
 
 
-	int t4isPlaying;
-	int t5isPlaying;
-	int t6isPlaying;
+	int t4playStart;
+	int t5playStart;
+	int t6playStart;
 
 	Animator Anim;
 
@@ -72,29 +72,29 @@ public class scSnakeMan : MonoBehaviour
 	/// </summary>
 	void Update()
 	{
-		if(t4.isPlaying==false && t4isPlaying==1 && once2==1 && sm1.isPlaying==false)
+		if(t4.isPlaying==false && t4playStart==1 && once2==1 && sm1.isPlaying==false)
 		{
 			
 			sm1.Play();
 			Anim.SetBool ("isTalk",true);
 			Anim.SetBool ("isIdle",false);
 
-			t4isPlaying=0;
-			sm1isPlaying=1;
+			t4playStart=0;
+			sm1playStart=1;
 			once2=0;
 		}
 
 
 
 
-		if(sm1.isPlaying==false && sm1isPlaying==1 && once3==1)
+		if(sm1.isPlaying==false && sm1playStart==1 && once3==1)
 		{
 			Anim.SetBool ("isIdle",true);
 			Anim.SetBool ("isTalk",false);
 
 			once3=0;
 
-			sm1isPlaying=0;
+			sm1playStart=0;
 			_scCamManager.SetCamPlayer();
 		}
 
@@ -103,28 +103,28 @@ public class scSnakeMan : MonoBehaviour
 
 
 		// Second conversation, reached only after scStoreMan sets jub to 1.
-		if(t5.isPlaying==false && t5isPlaying==1 && once6==1 && sm2.isPlaying==false)
+		if(t5.isPlaying==false && t5playStart==1 && once6==1 && sm2.isPlaying==false)
 		{
 
 			sm2.Play();
 			Anim.SetBool ("isTalk",true);
 			Anim.SetBool ("isIdle",false);
 
-			t5isPlaying=0;
-			sm2isPlaying=1;
+			t5playStart=0;
+			sm2playStart=1;
 			once6=0;
 		}
 
 
 
-		if(sm2.isPlaying==false && sm2isPlaying==1 && once7==1 )
+		if(sm2.isPlaying==false && sm2playStart==1 && once7==1 )
 		{
 			Anim.SetBool ("isIdle",true);
 			Anim.SetBool ("isTalk",false);
 
 			once7=0;
 
-			sm2isPlaying=0;
+			sm2playStart=0;
 			// Started once because once7 is cleared first; starting it each frame would stack
 			// coroutines.
 			StartCoroutine(Timer1());
@@ -154,7 +154,7 @@ public class scSnakeMan : MonoBehaviour
 			Anim.SetBool ("isTalk",false);
 
 			once1=0;
-			t4isPlaying=1;
+			t4playStart=1;
 		}
 
 
@@ -168,7 +168,7 @@ public class scSnakeMan : MonoBehaviour
 			Anim.SetBool ("isTalk",false);
 
 			once4=0;
-			t5isPlaying=1;
+			t5playStart=1;
 		}
 	}
 
